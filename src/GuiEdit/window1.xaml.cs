@@ -20,7 +20,7 @@ namespace GuiEdit
         /// </summary>
         static public int KDP_line_num = -1;
         /// <summary>
-        /// Once true, later OK or Apply clicks change only the list and no longer write the file.
+        /// True once the file has been written in this run. Every OK or Apply writes it again.
         /// </summary>
         static public bool bSaved = false;
     }
@@ -539,13 +539,10 @@ namespace GuiEdit
 
             listBox1.Items.Insert(rline_num, kyesb_line);
 
-            if (Global_Val.bSaved == false)
-            {
-                // The file is re-resolved from the command line, so it is the same path that was
-                // read.
-                this.write_dotnodoka(get_arg());
-                Global_Val.bSaved = true;
-            }
+            // The file is re-resolved from the command line, so it is the same path that was
+            // read.
+            this.write_dotnodoka(get_arg());
+            Global_Val.bSaved = true;
         }
     }
 }

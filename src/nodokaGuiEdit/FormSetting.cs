@@ -56,6 +56,7 @@ namespace nodokaGuiEdit{
         private System.Windows.Forms.Label label_selectbackcolor;
         private System.Windows.Forms.CheckBox checkBox_selectencode;
         private System.Windows.Forms.Button button_open;
+        private System.Windows.Forms.Button button1;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label2;
@@ -623,6 +624,7 @@ namespace nodokaGuiEdit{
             this.label_font = new System.Windows.Forms.Label();
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.button_open = new System.Windows.Forms.Button();
+            this.button1 = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
@@ -981,6 +983,7 @@ namespace nodokaGuiEdit{
             this.tabPage2.Controls.Add(this.label3);
             this.tabPage2.Controls.Add(this.label2);
             this.tabPage2.Controls.Add(this.button_open);
+            this.tabPage2.Controls.Add(this.button1);
             this.tabPage2.Controls.Add(this.label1);
             this.tabPage2.Controls.Add(this.envList);
             this.tabPage2.Font = new System.Drawing.Font("MS UI Gothic", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
@@ -1002,6 +1005,16 @@ namespace nodokaGuiEdit{
             this.button_open.Text = "フォルダを開く";
             this.button_open.UseVisualStyleBackColor = true;
             this.button_open.Click += new System.EventHandler(this.button_open_Click);
+            // 
+            // button1
+            // 
+            this.button1.Location = new System.Drawing.Point(421, 206);
+            this.button1.Name = "button1";
+            this.button1.Size = new System.Drawing.Size(137, 20);
+            this.button1.TabIndex = 15;
+            this.button1.Text = "NODOKA環境変数設定";
+            this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // label1
             // 

@@ -1338,11 +1338,9 @@ namespace nodokaGuiEdit
 							{
 								Tab2CenterListBox.Items.AddRange(key_cat104);
 								Tab2CenterListBox.SetSelected(0, true);
-								Tab2RightListBox.Items.AddRange(key_104[0]);
 							}else{
 								Tab2CenterListBox.Items.AddRange(key_cat109);
 								Tab2CenterListBox.SetSelected(0, true);
-								Tab2RightListBox.Items.AddRange(key_109[0]);
 							}
 
 							Tab3LeftCheckedListBox.Items.Clear();
@@ -1355,11 +1353,9 @@ namespace nodokaGuiEdit
 							{
 								Tab3CenterListBox.Items.AddRange(key_cat104);
 								Tab3CenterListBox.SetSelected(0, true);
-								Tab3RightListBox.Items.AddRange(key_104[0]);
 							}else{
 								Tab3CenterListBox.Items.AddRange(key_cat109);
 								Tab3CenterListBox.SetSelected(0, true);
-								Tab3RightListBox.Items.AddRange(key_109[0]);
 							}
 
 							Tab3AddModeCheckBox.Checked = false;
@@ -1413,11 +1409,9 @@ namespace nodokaGuiEdit
 						{
 							Tab3CenterListBox.Items.AddRange(key_cat104);
 							Tab3CenterListBox.SetSelected(0, true);
-							Tab3RightListBox.Items.AddRange(key_104[0]);
 						}else{
 							Tab3CenterListBox.Items.AddRange(key_cat109);
 							Tab3CenterListBox.SetSelected(0, true);
-							Tab3RightListBox.Items.AddRange(key_109[0]);
 						}
 						break;
 				//	 "window 設定",
@@ -1773,22 +1767,20 @@ namespace nodokaGuiEdit
 			if(Tab2RadioButton104.Checked)
 			{
 				Tab2CenterListBox.Items.AddRange(key_cat104);
-				Tab2CenterListBox.SetSelected(0, true);
 				Tab2RightListBox.Items.AddRange(key_104[0]);
+				Tab2CenterListBox.SetSelected(0, true);
 
 				Tab3CenterListBox.Items.AddRange(key_cat104);
 				Tab3CenterListBox.SetSelected(0, true);
-				Tab3RightListBox.Items.AddRange(key_104[0]);
 
 				setRegbUser104(true);
 			}else{
 				Tab2CenterListBox.Items.AddRange(key_cat109);
-				Tab2CenterListBox.SetSelected(0, true);
 				Tab2RightListBox.Items.AddRange(key_109[0]);
+				Tab2CenterListBox.SetSelected(0, true);
 
 				Tab3CenterListBox.Items.AddRange(key_cat109);
 				Tab3CenterListBox.SetSelected(0, true);
-				Tab3RightListBox.Items.AddRange(key_109[0]);
 
 				setRegbUser104(false);
 			}
