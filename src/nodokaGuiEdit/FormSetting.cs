@@ -1008,9 +1008,9 @@ namespace nodokaGuiEdit{
             // 
             // button1
             // 
-            this.button1.Location = new System.Drawing.Point(421, 206);
+            this.button1.Location = new System.Drawing.Point(421, 205);
             this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(137, 20);
+            this.button1.Size = new System.Drawing.Size(137, 23);
             this.button1.TabIndex = 15;
             this.button1.Text = "NODOKA環境変数設定";
             this.button1.UseVisualStyleBackColor = true;
