@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -153,6 +154,61 @@ namespace nodokaGuiEdit.Tests
         }
 
         [Fact]
+        public void Font_button_shows_and_stores_the_chosen_font()
+        {
+            Store();
+            Open(setting => {
+                // Mono's font dialog is a Form whose lists hold the names, styles and sizes.
+                Ui.Modal<Form>(() => Ui.Find<Button>(setting, "button_selectFont").PerformClick(), dialog => {
+                    ListBox[] lists = dialog.Controls.OfType<ListBox>().ToArray();
+                    lists.Single(list => list.Items.Contains("IPAPGothic")).SelectedItem = "IPAPGothic";
+                    lists.Single(list => list.Items.Contains("Bold")).SelectedItem = "Bold";
+                    lists.Single(list => list.Items.Contains("12")).SelectedItem = "12";
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                });
+                Assert.Equal("IPAPGothic", Ui.Find<TextBox>(setting, "text_font").Text);
+                Assert.Equal("太字", Ui.Find<TextBox>(setting, "text_fontstyle").Text);
+                Assert.Equal("12", Ui.Find<TextBox>(setting, "text_fontsize").Text);
+            });
+            RegistryKey key = Key();
+            Assert.Equal("IPAPGothic", key.GetValue("s_font"));
+            Assert.Equal("Bold", key.GetValue("s_fontstyle"));
+            Assert.Equal(12, key.GetValue("i_fontsize"));
+        }
+
+        [Fact]
+        public void Colour_button_takes_the_chosen_colour_unless_default_colours_are_ticked()
+        {
+            Store();
+            int[] expected = (int[])Stored.Clone();
+            Open(setting => {
+                // Mono's colour dialog is a Form: a click on one of its colour cells, which only
+                // the mouse raises, picks that colour and shows it in the red, green and blue boxes.
+                Ui.Modal<Form>(() => Ui.Find<Button>(setting, "button_backcolor").PerformClick(), dialog => {
+                    Control cell = dialog.Controls.Cast<Control>().Single(c => c.GetType().Name == "BaseColorControl").Controls[20];
+                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(cell, new object[] { EventArgs.Empty });
+                    int[] rgb = dialog.Controls.OfType<TextBox>().Skip(3).Select(box => int.Parse(box.Text)).ToArray();
+                    expected[1] = Color.FromArgb(rgb[0], rgb[1], rgb[2]).ToArgb();
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                });
+                Assert.NotEqual(Stored[1], expected[1]);
+                Assert.Equal(expected, Shown(setting));
+            });
+            Assert.Equal(expected, Colours.Select(name => (int)Key().GetValue(name)));
+
+            Open(setting => {
+                Ui.Find<CheckBox>(setting, "check_bcolor").CheckState = CheckState.Checked;
+                string shown = null;
+                Ui.Modal<Form>(() => Ui.Find<Button>(setting, "button_backcolor").PerformClick(), dialog => {
+                    shown = dialog.Text;
+                    dialog.Close();
+                });
+                Assert.Null(shown);
+            });
+        }
+
+        [Fact]
         public void Folder_list_shows_the_search_order_and_each_folder()
         {
             string[] names = { "USERPROFILE", "HOMEDRIVE", "HOMEPATH" };
@@ -194,6 +250,23 @@ namespace nodokaGuiEdit.Tests
                     });
                     Assert.Null(shown);
                 }
+            });
+        }
+
+        [Fact]
+        public void Open_folder_on_a_missing_folder_warns()
+        {
+            Key().SetValue("currentPath", folder + "-missing");
+            Open(setting => {
+                DataGridView list = Folders(setting);
+                list.ClearSelection();
+                list.Rows[4].Selected = true;
+                string shown = null;
+                Ui.Modal<Form>(() => Ui.Find<Button>(setting, "button_open").PerformClick(), dialog => {
+                    shown = dialog.Text;
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                });
+                Assert.Equal("のどかGuiEdit", shown);
             });
         }
 
