@@ -83,6 +83,19 @@ namespace nodokaGuiEdit.Tests
                 .Select(c => c.ToArgb()).ToArray();
         }
 
+        /// <summary>
+        /// The caption of a dialog that open shows, closed unanswered; null when it shows none.
+        /// </summary>
+        static string CaptionShownBy(Action open)
+        {
+            string shown = null;
+            Ui.Modal<Form>(open, dialog => {
+                shown = dialog.Text;
+                dialog.Close();
+            });
+            return shown;
+        }
+
         static DataGridView Folders(Form setting)
         {
             Ui.Find<TabControl>(setting, "tabControl1").SelectedIndex = 1;
@@ -199,12 +212,7 @@ namespace nodokaGuiEdit.Tests
 
             Open(setting => {
                 Ui.Find<CheckBox>(setting, "check_bcolor").CheckState = CheckState.Checked;
-                string shown = null;
-                Ui.Modal<Form>(() => Ui.Find<Button>(setting, "button_backcolor").PerformClick(), dialog => {
-                    shown = dialog.Text;
-                    dialog.Close();
-                });
-                Assert.Null(shown);
+                Assert.Null(CaptionShownBy(() => Ui.Find<Button>(setting, "button_backcolor").PerformClick()));
             });
         }
 
@@ -243,12 +251,7 @@ namespace nodokaGuiEdit.Tests
                 {
                     list.ClearSelection();
                     list.Rows[row].Selected = true;
-                    string shown = null;
-                    Ui.Modal<Form>(() => Ui.Find<Button>(setting, "button_open").PerformClick(), dialog => {
-                        shown = dialog.Text;
-                        dialog.Close();
-                    });
-                    Assert.Null(shown);
+                    Assert.Null(CaptionShownBy(() => Ui.Find<Button>(setting, "button_open").PerformClick()));
                 }
             });
         }
