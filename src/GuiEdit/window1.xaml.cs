@@ -43,7 +43,14 @@ namespace GuiEdit
             string file_name = get_arg();
 
             statusBar1.Content = file_name;
-            read_dotnodoka(file_name);
+            // A file that exists but cannot be read must not be overwritten by the generated
+            // header, so OK and Apply are disabled.
+            if (!read_dotnodoka(file_name) && File.Exists(file_name))
+            {
+                MessageBox.Show(file_name + " を読み込めません。", "dot.nodoka Editor");
+                button2.IsEnabled = false;
+                button3.IsEnabled = false;
+            }
 
             // keymap Global が無かったら行を追加する。
             int tmp = get_keymap_Global();
@@ -171,8 +178,7 @@ namespace GuiEdit
 
             string line;
 
-            // Lines with a single word would make words[1] throw. This scan and the KeyboardDelay
-            // parser assume that each non-comment line has enough words.
+            // A line with a single word is not keymap Global.
             for (i = 0; i < cnt; i++)
             {
                 // コメントとかを無視する。
@@ -193,7 +199,7 @@ namespace GuiEdit
                 string[] words = line.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
                 //[keymap Global]を探索する
-                if (words[0].StartsWith("keymap") && words[1].StartsWith("Global"))
+                if (words.Length > 1 && words[0].StartsWith("keymap") && words[1].StartsWith("Global"))
                 {
                     return i;
                 }
@@ -299,8 +305,7 @@ namespace GuiEdit
             // definition in the file wins.
             for (i = cnt - 1; i >= 0; i--)
             {
-                // A malformed matching line (missing words or non-numeric delays) throws from here
-                // and is not caught.
+                // A malformed matching line (missing words or non-numeric delays) is not a match.
                 if (PerseLine_def_option_KeyboardDelay(listBox1.Items.GetItemAt(i).ToString(), out rline_num, out bEnable, out delayA, out delayB))
                 {
                     ret.line_num = i;
@@ -434,7 +439,7 @@ namespace GuiEdit
             string[] words = line.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
             // def option をKeyboardDelay を enable/disable を探す。
-            if (words[0].StartsWith("def") && words[1].StartsWith("option") && words[2] == "KeyboardDelay")
+            if (words.Length > 6 && words[0].StartsWith("def") && words[1].StartsWith("option") && words[2] == "KeyboardDelay")
             {
                 // KeyboardDelay がみつかったら
                 if (words[4].StartsWith("enable"))
@@ -447,11 +452,8 @@ namespace GuiEdit
                     bEnable = false;
                 }
 
-                // FormatException or OverflowException here propagates to the caller.
-                delayA = Convert.ToInt32(words[5]);
-                delayB = Convert.ToInt32(words[6]);
-
-                return true;
+                // Delays that are not whole numbers make the line no match, so the defaults apply.
+                return int.TryParse(words[5], out delayA) && int.TryParse(words[6], out delayB);
             }
             return false;
         }
