@@ -83,11 +83,11 @@ namespace nodokaGuiEdit{
             setEnvList("のどか実行フォルダ", Exe);
 
             // レジストリ値を取得し、コンバート後 FormSetting の UI に表示する
-            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\aldatec\\nodoka");
+            RegistryKey rk = Registry.CurrentUser.CreateSubKey("Software\\aldatec\\nodoka");
 
-            // OpenSubKey returns null when the key does not exist, so this constructor needs the
-            // key to exist already. Each (int) cast needs a DWORD value; any other stored type
-            // throws InvalidCastException. A missing value takes the default given.
+            // CreateSubKey makes the key on the first run, so every value then takes its default.
+            // Each (int) cast needs a DWORD value; any other stored type throws
+            // InvalidCastException. A missing value takes the default given.
             int work;
             
             work = (int)rk.GetValue("b_position", 0);
@@ -161,6 +161,7 @@ namespace nodokaGuiEdit{
             button_backcolorAlt.ForeColor = button_color.ForeColor;
             button_selectcolor.BackColor = button_selectbackcolor.BackColor;
             button_selectbackcolor.ForeColor = button_selectcolor.ForeColor;
+            rk.Close();
         }
 
         /// <summary>
@@ -235,12 +236,13 @@ namespace nodokaGuiEdit{
                 break;
                 case Exe:
                 RegistryKey rk =
-                        Registry.CurrentUser.OpenSubKey(
+                        Registry.CurrentUser.CreateSubKey(
                             "Software\\aldatec\\nodoka"
                             );
                 // The placeholders 未設定 and 不明 are matched literally in
                 // envList_CellContentDoubleClick to skip opening. Change both places together.
                 path = (string)rk.GetValue("currentPath", "不明");
+                rk.Close();
                 break;
                 default:
                 break;
@@ -393,6 +395,7 @@ namespace nodokaGuiEdit{
             work = (checkBox_selectencode.Checked) ? (1) : (0);
             rk.SetValue("b_selectencode", work);
 
+            rk.Close();
         }
 
         private void button_selectcolor_Click(object sender, EventArgs e)

@@ -1016,7 +1016,8 @@ namespace nodokaGuiEdit
 			RegistryKey rKey1 = Registry.LocalMachine.OpenSubKey(@"Software\aldatec\nodoka", false);
 			if(rKey1 != null)
 			{
-				keyboardStringIni =  (string)rKey1.GetValue("layout");
+				keyboardStringIni =  (string)rKey1.GetValue("layout", string.Empty);
+				rKey1.Close();
 			}
 
 			if(keyboardStringIni == string.Empty)		// 初期値なし
@@ -1081,6 +1082,7 @@ namespace nodokaGuiEdit
 			if(rKey2 != null)
 			{
 				KbStr =  (string)rKey2.GetValue("bUser104");
+				rKey2.Close();
 			}
 			if(KbStr == "true")
 			{
@@ -1101,6 +1103,7 @@ namespace nodokaGuiEdit
 			if(rKey2 != null)
 			{
 				KbStr =  (string)rKey2.GetValue("bUser104");
+				rKey2.Close();
 			}
 			if(KbStr == "false")
 			{
@@ -1183,6 +1186,13 @@ namespace nodokaGuiEdit
 		private void Tab1CommandListBox_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			Global_Val.commandNumber = Tab1CommandListBox.SelectedIndex;
+			// Another command's lists and picks are not kept: the next visit to a later tab
+			// builds the lists anew.
+			Global_Val.firstView = true;
+			Global_Val.left_mod = string.Empty;
+			Global_Val.left_key = string.Empty;
+			Global_Val.right_mod = string.Empty;
+			Global_Val.right_key = string.Empty;
 			// This skips the caption overwrite exactly once, for the selection made during Load.
 			// Every later change of command replaces the caption with the default name.
 			if(Global_Val.reWizardFirst == true)
@@ -1248,9 +1258,11 @@ namespace nodokaGuiEdit
 			}
 
 			// The file button is hidden first for every command and shown again only in the
-			// include case.
+			// include case, which also disables the two left lists.
 			SelectFileButton.Enabled = false;
 			SelectFileButton.Visible = false;
+			Tab2LeftCheckedListBox.Enabled = true;
+			Tab3LeftCheckedListBox.Enabled = true;
 
 			// Each tab change reconfigures both pages for the current command. Captions and
 			// visibility are set every time, but list contents for key bindings are filled only
@@ -1757,27 +1769,38 @@ namespace nodokaGuiEdit
 		{
 			// Only the 104 button is wired to this event. Checking either button changes 104's
 			// state, so this runs for both choices. It resets both pages to the first category and
-			// stores the choice for this user.
-			Tab2CenterListBox.Items.Clear();
-			Tab2RightListBox.Items.Clear();
+			// stores the choice for this user. Mod keeps its modifier lists on the second page, and
+			// only its keys on the third page follow the layout.
+			bool keyPage2 = (Global_Val.commandNumber != 2);
+			if(keyPage2)
+			{
+				Tab2CenterListBox.Items.Clear();
+				Tab2RightListBox.Items.Clear();
+			}
 			Tab3CenterListBox.Items.Clear();
 			Tab3RightListBox.Items.Clear();
 
 
 			if(Tab2RadioButton104.Checked)
 			{
-				Tab2CenterListBox.Items.AddRange(key_cat104);
-				Tab2RightListBox.Items.AddRange(key_104[0]);
-				Tab2CenterListBox.SetSelected(0, true);
+				if(keyPage2)
+				{
+					Tab2CenterListBox.Items.AddRange(key_cat104);
+					Tab2RightListBox.Items.AddRange(key_104[0]);
+					Tab2CenterListBox.SetSelected(0, true);
+				}
 
 				Tab3CenterListBox.Items.AddRange(key_cat104);
 				Tab3CenterListBox.SetSelected(0, true);
 
 				setRegbUser104(true);
 			}else{
-				Tab2CenterListBox.Items.AddRange(key_cat109);
-				Tab2RightListBox.Items.AddRange(key_109[0]);
-				Tab2CenterListBox.SetSelected(0, true);
+				if(keyPage2)
+				{
+					Tab2CenterListBox.Items.AddRange(key_cat109);
+					Tab2RightListBox.Items.AddRange(key_109[0]);
+					Tab2CenterListBox.SetSelected(0, true);
+				}
 
 				Tab3CenterListBox.Items.AddRange(key_cat109);
 				Tab3CenterListBox.SetSelected(0, true);
@@ -1814,6 +1837,7 @@ namespace nodokaGuiEdit
 				Global_Val.left_mod = tmpString;
 				SetLeftEditBox();
 			}
+			ofd.Dispose();
 		}
 
 		private void tabPage2_Click(object sender, EventArgs e)

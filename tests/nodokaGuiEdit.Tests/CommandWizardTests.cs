@@ -149,11 +149,42 @@ namespace nodokaGuiEdit.Tests
         }
 
         [Fact]
+        public void Key_lists_are_built_anew_after_another_command()
+        {
+            commandWizard wizard = Start(1);
+            Tick(wizard, "Tab2LeftCheckedListBox", 0);
+            foreach (int command in new[] { 2, 4 })
+            {
+                Click(wizard, "Tab2PrevButton");
+                Pick(wizard, "Tab1CommandListBox", command);
+                Click(wizard, "Tab1NextButton");
+                Pick(wizard, "Tab2CenterListBox", 0);
+                Click(wizard, "Tab2PrevButton");
+                Pick(wizard, "Tab1CommandListBox", 1);
+                Click(wizard, "Tab1NextButton");
+
+                CheckedListBox mods = Ui.Find<CheckedListBox>(wizard, "Tab2LeftCheckedListBox");
+                Assert.True(mods.Enabled);
+                Assert.Equal(26, mods.Items.Count);
+                Assert.Equal(9, Ui.Find<ListBox>(wizard, "Tab2CenterListBox").Items.Count);
+                Pick(wizard, "Tab2RightListBox", 25);
+                Assert.Equal("key *Z", Text(wizard, "Tab2NewTextBox"));
+            }
+            wizard.Close();
+        }
+
+        [Fact]
         public void Mod_takes_modifier_and_operator_then_one_prefix_kind_and_a_key()
         {
             commandWizard wizard = Start(2);
             Pick(wizard, "Tab2CenterListBox", 0);
             Pick(wizard, "Tab2RightListBox", 0);
+            Assert.Equal("mod shift +", Text(wizard, "Tab2NewTextBox"));
+            // The layout buttons change only the keys on page 3.
+            Ui.Find<RadioButton>(wizard, "Tab2RadioButton104").Checked = true;
+            Assert.Equal(14, Ui.Find<ListBox>(wizard, "Tab2CenterListBox").Items.Count);
+            Assert.Equal(3, Ui.Find<ListBox>(wizard, "Tab2RightListBox").Items.Count);
+            Assert.Equal(8, Ui.Find<ListBox>(wizard, "Tab3CenterListBox").Items.Count);
             Assert.Equal("mod shift +", Text(wizard, "Tab2NewTextBox"));
             Click(wizard, "Tab2NextButton");
 
@@ -266,6 +297,7 @@ namespace nodokaGuiEdit.Tests
             Assert.False(Shows104("109", null));
             Assert.True(Shows104("104", null));
             Assert.True(Shows104(null, "true"));
+            Assert.True(Shows104("", "true"));
             Assert.True(Shows104("109", "true"));
             Assert.False(Shows104("104", "false"));
         }

@@ -131,6 +131,18 @@ namespace nodokaGuiEdit.Tests
         }
 
         [Fact]
+        public void First_run_with_no_key_opens_with_the_defaults()
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(Ui.KeyPath);
+            Open(setting => {
+                Assert.Equal("ＭＳ ゴシック", Ui.Find<TextBox>(setting, "text_font").Text);
+                Assert.Equal(Defaults, Shown(setting));
+                Assert.Equal("不明", Folders(setting)[1, 4].Value);
+            });
+            Assert.Equal(Defaults, Colours.Select(name => (int)Key().GetValue(name)));
+        }
+
+        [Fact]
         public void Closing_stores_every_value_back()
         {
             Open(setting => { });

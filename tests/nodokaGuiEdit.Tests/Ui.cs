@@ -59,7 +59,8 @@ namespace nodokaGuiEdit.Tests
 
         /// <summary>
         /// Makes the user and machine keys anew, as stubs/registry.sh does: HKCU currentPath set
-        /// to a fresh folder, which is returned, and HKLM layout.
+        /// to a fresh folder, which is returned, and HKLM layout (no machine key for null, the key
+        /// with no value for "").
         /// </summary>
         public static string MakeKey(string layout = "109")
         {
@@ -68,7 +69,9 @@ namespace nodokaGuiEdit.Tests
             Registry.CurrentUser.DeleteSubKeyTree(KeyPath, false);
             Registry.CurrentUser.CreateSubKey(KeyPath).SetValue("currentPath", folder);
             Registry.LocalMachine.DeleteSubKeyTree(KeyPath, false);
-            if (layout != null) Registry.LocalMachine.CreateSubKey(KeyPath).SetValue("layout", layout);
+            if (layout == null) return folder;
+            RegistryKey machine = Registry.LocalMachine.CreateSubKey(KeyPath);
+            if (layout != "") machine.SetValue("layout", layout);
             return folder;
         }
     }
