@@ -53,10 +53,9 @@ namespace GuiEdit
             }
 
             // keymap Global が無かったら行を追加する。
-            int tmp = get_keymap_Global();
             // Each Insert(0, ...) pushes the earlier lines down, so the header is built bottom-up
             // and ends in the order: comment, blank, include, keymap Global, blank, "# [EOF]".
-            if (tmp == -1)
+            if (get_keymap_Global() == -1)
             {
                 listBox1.Items.Insert(0, @"# [EOF]");
                 listBox1.Items.Insert(0, @"");
@@ -107,16 +106,16 @@ namespace GuiEdit
             else
             {
                 //未検出
-                int offint = SystemParameters.KeyboardDelay;
+                int delay = SystemParameters.KeyboardDelay;
                 // The system delay setting is clamped to 0..3, giving delayA of 250, 500, 750 or
                 // 1000 ms.
-                if (offint < 0)
+                if (delay < 0)
                 {
-                    offint = 0;
+                    delay = 0;
                 }
-                if (offint > 3)
+                if (delay > 3)
                 {
-                    offint = 3;
+                    delay = 3;
                 }
 
                 // The system repeat speed setting is clamped to 0..31. Zero stays valid because
@@ -131,10 +130,10 @@ namespace GuiEdit
                     interval = 31;
                 }
 
-                // For example offint 1 gives 500 ms, and interval 31 gives 10000 / 335 = 29 ms
+                // For example delay 1 gives 500 ms, and interval 31 gives 10000 / 335 = 29 ms
                 // after integer division.
-                kp.delayA = offint * 250 + 250;
-                kp.delayB = (int) (10000 / (interval * 10 + 25));
+                kp.delayA = delay * 250 + 250;
+                kp.delayB = 10000 / (interval * 10 + 25);
             }
             slider1.Value = kp.delayA;
             slider2.Value = kp.delayB;
@@ -228,8 +227,8 @@ namespace GuiEdit
         {
             // The 64-bit path is tried first. A missing key or value makes rk or val null, which
             // throws NullReferenceException and moves on to this path.
-            string key_path32 = @"Software\Wow6432Node\aldatec\\nodoka";
-            string key_path64 = @"Software\aldatec\\nodoka";
+            string key_path32 = @"Software\Wow6432Node\aldatec\nodoka";
+            string key_path64 = @"Software\aldatec\nodoka";
             string valName = "layout";
 
             try
@@ -306,7 +305,7 @@ namespace GuiEdit
             for (i = cnt - 1; i >= 0; i--)
             {
                 // A malformed matching line (missing words or non-numeric delays) is not a match.
-                if (PerseLine_def_option_KeyboardDelay(listBox1.Items.GetItemAt(i).ToString(), out rline_num, out bEnable, out delayA, out delayB))
+                if (ParseLine_def_option_KeyboardDelay(listBox1.Items.GetItemAt(i).ToString(), out rline_num, out bEnable, out delayA, out delayB))
                 {
                     ret.line_num = i;
                     ret.bEnable = bEnable;
@@ -350,11 +349,9 @@ namespace GuiEdit
                 using (StreamReader sr = new StreamReader(file_name, Encoding.GetEncoding("Shift_JIS")))
                 {
                     string line;
-                    int count = 1;
                     while (( line = sr.ReadLine()) != null)
                     {
                         listBox1.Items.Add(line);
-                        count++;
                     }
                     sr.Close();
                 }
@@ -415,7 +412,7 @@ namespace GuiEdit
         /// </summary>
         /// <param name="line"></param>
         /// <returns></returns>
-        private bool PerseLine_def_option_KeyboardDelay(string line, out int line_num, out bool bEnable, out int delayA, out int delayB)
+        private bool ParseLine_def_option_KeyboardDelay(string line, out int line_num, out bool bEnable, out int delayA, out int delayB)
         {
             line_num = -1;
             bEnable = false;
@@ -471,7 +468,7 @@ namespace GuiEdit
         private void button3_Click(object sender, RoutedEventArgs e)
         {
             //SendMessage()に使用する値
-            uint MY_MSG_COFIG_RELOAD = 0x0111;                         //WM_COMMAND
+            uint MY_MSG_CONFIG_RELOAD = 0x0111;                         //WM_COMMAND
             int MY_WPARAM = 40002;                              //wParam・・・固定
 
             //送りつけ先を定義
@@ -485,7 +482,7 @@ namespace GuiEdit
             textBox1.Text = "";
 
             //メッセージを送りつける
-            Win32API.SendMessage(hWnd32, MY_MSG_COFIG_RELOAD, MY_WPARAM, 0);
+            Win32API.SendMessage(hWnd32, MY_MSG_CONFIG_RELOAD, MY_WPARAM, 0);
 
             // The line index is recomputed so that a later Apply replaces the line just inserted.
             Global_Val.KDP_line_num = this.get_def_option_KeyboardDelay().line_num;
@@ -494,7 +491,7 @@ namespace GuiEdit
         private void button2_Click(object sender, RoutedEventArgs e)
         {
             //SendMessage()に使用する値
-            uint MY_MSG_COFIG_RELOAD = 0x0111;                         //WM_COMMAND
+            uint MY_MSG_CONFIG_RELOAD = 0x0111;                         //WM_COMMAND
             int MY_WPARAM = 40002;                              //wParam・・・固定
 
             //送りつけ先を定義
@@ -504,7 +501,7 @@ namespace GuiEdit
             update_data();
 
             //メッセージを送りつける
-            Win32API.SendMessage(hWnd32, MY_MSG_COFIG_RELOAD, MY_WPARAM, 0);
+            Win32API.SendMessage(hWnd32, MY_MSG_CONFIG_RELOAD, MY_WPARAM, 0);
 
             this.Close();
         }
@@ -537,9 +534,9 @@ namespace GuiEdit
             delayA = slider1.Value.ToString();
             delayB = slider2.Value.ToString();
 
-            string kyesb_line = @"def option KeyboardDelay = "+ enable + @" "+ delayA + @" "+ delayB;
+            string keyboardDelay_line = @"def option KeyboardDelay = "+ enable + @" "+ delayA + @" "+ delayB;
 
-            listBox1.Items.Insert(rline_num, kyesb_line);
+            listBox1.Items.Insert(rline_num, keyboardDelay_line);
 
             // The file is re-resolved from the command line, so it is the same path that was
             // read.
