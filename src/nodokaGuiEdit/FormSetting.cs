@@ -13,13 +13,13 @@ namespace nodokaGuiEdit{
     public class FormSetting : Form
     {
         // 環境設定 リストビュー設定値
-        private const int Windows_Env  = + 1;    // ユーザー環境変数
+        private const int Windows_Env  = 1;    // ユーザー環境変数
         /// <summary>
         /// Modes for setEnvList. They only need to be distinct, since they are switch labels.
         /// </summary>
-        private const int Env           = + 2;    // 環境変数
-        private const int Another       = + 3;    // HOMEドライブ＋パス
-        private const int Exe          = + 4;    // アプリケーション実行フォルダ
+        private const int Env           = 2;    // 環境変数
+        private const int Another       = 3;    // HOMEドライブ＋パス
+        private const int Exe          = 4;    // アプリケーション実行フォルダ
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Button buttonOK;
@@ -30,7 +30,7 @@ namespace nodokaGuiEdit{
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.CheckBox checkBox_colum;
+        private System.Windows.Forms.CheckBox checkBox_column;
         private System.Windows.Forms.CheckBox checkBox_windowsize;
         private System.Windows.Forms.CheckBox checkBox_position;
         private System.Windows.Forms.Label label_fontsize;
@@ -97,7 +97,7 @@ namespace nodokaGuiEdit{
             checkBox_windowsize.Checked = (work == 0 ? false : true);
             
             work = (int)rk.GetValue("b_column", 0);
-            checkBox_colum.Checked = (work == 0 ? false : true);
+            checkBox_column.Checked = (work == 0 ? false : true);
             
             work = (int)rk.GetValue("b_fontsize", 0);
             checkBox_fontsize.Checked = (work == 0 ? false : true);
@@ -326,8 +326,8 @@ namespace nodokaGuiEdit{
             /* フォントダイアログ表示 */
             if (fd.ShowDialog() == DialogResult.OK) {
                 // 表示を更新
-                    text_font.Text = fd.Font.Name.ToString();
-                    text_font.Font = new System.Drawing.Font(fd.Font.Name.ToString(), 10.0f, fd.Font.Style);
+                    text_font.Text = fd.Font.Name;
+                    text_font.Font = new System.Drawing.Font(fd.Font.Name, 10.0f, fd.Font.Style);
                     // Rounds away from zero so the stored size is an integer: 10.5 gives 11. The
                     // preview above keeps a fixed 10pt.
                     text_fontsize.Text = Math.Round(fd.Font.Size, MidpointRounding.AwayFromZero).ToString();
@@ -364,7 +364,7 @@ namespace nodokaGuiEdit{
             work = (checkBox_windowsize.Checked ? 1 : 0);
             rk.SetValue("b_windowsize", work);
 
-            work = (checkBox_colum.Checked ? 1 : 0);
+            work = (checkBox_column.Checked ? 1 : 0);
             rk.SetValue("b_column", work);
 
             work = (checkBox_fontsize.Checked ? 1 : 0);
@@ -398,7 +398,7 @@ namespace nodokaGuiEdit{
             rk.Close();
         }
 
-        private void button_selectcolor_Click(object sender, EventArgs e)
+        private void button_color_Click(object sender, EventArgs e)
         {
             // While default colours are checked, clicking a colour button does nothing.
             if (check_bcolor.Checked == false){
@@ -483,7 +483,7 @@ namespace nodokaGuiEdit{
             }
         }
 
-        private void button_selectcolor_Click_1(object sender, EventArgs e)
+        private void button_selectcolor_Click(object sender, EventArgs e)
         {
             if (check_bcolor.Checked == false){
                 ColorDialog cd = new ColorDialog();
@@ -566,7 +566,7 @@ namespace nodokaGuiEdit{
                 if (index >= 0){
                     path = this.envList[1, index].Value.ToString();
                     if (path != "未設定" && path != "不明" && path != string.Empty){
-                        Process p = Process.Start(path);
+                        Process.Start(path);
                     }
                 }
             }catch{
@@ -620,7 +620,7 @@ namespace nodokaGuiEdit{
             this.checkBox_fontsize = new System.Windows.Forms.CheckBox();
             this.checkBox_filename_caption = new System.Windows.Forms.CheckBox();
             this.label_fontcolor = new System.Windows.Forms.Label();
-            this.checkBox_colum = new System.Windows.Forms.CheckBox();
+            this.checkBox_column = new System.Windows.Forms.CheckBox();
             this.checkBox_windowsize = new System.Windows.Forms.CheckBox();
             this.checkBox_position = new System.Windows.Forms.CheckBox();
             this.label_fontsize = new System.Windows.Forms.Label();
@@ -712,7 +712,7 @@ namespace nodokaGuiEdit{
             this.tabPage1.Controls.Add(this.checkBox_fontsize);
             this.tabPage1.Controls.Add(this.checkBox_filename_caption);
             this.tabPage1.Controls.Add(this.label_fontcolor);
-            this.tabPage1.Controls.Add(this.checkBox_colum);
+            this.tabPage1.Controls.Add(this.checkBox_column);
             this.tabPage1.Controls.Add(this.checkBox_windowsize);
             this.tabPage1.Controls.Add(this.checkBox_position);
             this.tabPage1.Controls.Add(this.label_fontsize);
@@ -797,7 +797,7 @@ namespace nodokaGuiEdit{
             this.button_selectcolor.TabIndex = 14;
             this.button_selectcolor.Text = "選択時 文字の色";
             this.button_selectcolor.UseVisualStyleBackColor = true;
-            this.button_selectcolor.Click += new System.EventHandler(this.button_selectcolor_Click_1);
+            this.button_selectcolor.Click += new System.EventHandler(this.button_selectcolor_Click);
             // 
             // button_backcolorAlt
             // 
@@ -870,7 +870,7 @@ namespace nodokaGuiEdit{
             this.button_color.TabIndex = 11;
             this.button_color.Text = "文字の色";
             this.button_color.UseVisualStyleBackColor = true;
-            this.button_color.Click += new System.EventHandler(this.button_selectcolor_Click);
+            this.button_color.Click += new System.EventHandler(this.button_color_Click);
             // 
             // button_selectFont
             // 
@@ -927,16 +927,16 @@ namespace nodokaGuiEdit{
             this.label_fontcolor.TabIndex = 3;
             this.label_fontcolor.Text = "文字の色";
             // 
-            // checkBox_colum
+            // checkBox_column
             // 
-            this.checkBox_colum.AutoSize = true;
-            this.checkBox_colum.Location = new System.Drawing.Point(340, 52);
-            this.checkBox_colum.Margin = new System.Windows.Forms.Padding(2);
-            this.checkBox_colum.Name = "checkBox_colum";
-            this.checkBox_colum.Size = new System.Drawing.Size(178, 17);
-            this.checkBox_colum.TabIndex = 18;
-            this.checkBox_colum.Text = "終了時にカラムサイズを覚える";
-            this.checkBox_colum.UseVisualStyleBackColor = true;
+            this.checkBox_column.AutoSize = true;
+            this.checkBox_column.Location = new System.Drawing.Point(340, 52);
+            this.checkBox_column.Margin = new System.Windows.Forms.Padding(2);
+            this.checkBox_column.Name = "checkBox_column";
+            this.checkBox_column.Size = new System.Drawing.Size(178, 17);
+            this.checkBox_column.TabIndex = 18;
+            this.checkBox_column.Text = "終了時にカラムサイズを覚える";
+            this.checkBox_column.UseVisualStyleBackColor = true;
             // 
             // checkBox_windowsize
             // 

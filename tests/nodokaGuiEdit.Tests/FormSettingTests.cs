@@ -19,7 +19,7 @@ namespace nodokaGuiEdit.Tests
         };
         static readonly string[] FlagBoxes =
         {
-            "checkBox_position", "checkBox_windowsize", "checkBox_colum", "checkBox_fontsize", "checkBox_bold",
+            "checkBox_position", "checkBox_windowsize", "checkBox_column", "checkBox_fontsize", "checkBox_bold",
             "checkBox_filename_caption", "checkBox_selectencode",
         };
         static readonly string[] Colours = { "i_color", "i_backcolor", "i_backcolorAlt", "i_selectcolor", "i_selectbackcolor" };
