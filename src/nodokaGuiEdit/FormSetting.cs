@@ -88,28 +88,19 @@ namespace nodokaGuiEdit{
             // CreateSubKey makes the key on the first run, so every value then takes its default.
             // Each (int) cast needs a DWORD value; any other stored type throws
             // InvalidCastException. A missing value takes the default given.
-            int work;
+            checkBox_position.Checked = (int)rk.GetValue("b_position", 0) != 0;
             
-            work = (int)rk.GetValue("b_position", 0);
-            checkBox_position.Checked = (work == 0 ? false : true);
+            checkBox_windowsize.Checked = (int)rk.GetValue("b_windowsize", 0) != 0;
             
-            work = (int)rk.GetValue("b_windowsize", 0);
-            checkBox_windowsize.Checked = (work == 0 ? false : true);
+            checkBox_column.Checked = (int)rk.GetValue("b_column", 0) != 0;
             
-            work = (int)rk.GetValue("b_column", 0);
-            checkBox_column.Checked = (work == 0 ? false : true);
+            checkBox_fontsize.Checked = (int)rk.GetValue("b_fontsize", 0) != 0;
             
-            work = (int)rk.GetValue("b_fontsize", 0);
-            checkBox_fontsize.Checked = (work == 0 ? false : true);
+            checkBox_bold.Checked = (int)rk.GetValue("b_bold", 0) != 0;
             
-            work = (int)rk.GetValue("b_bold", 0);
-            checkBox_bold.Checked = (work == 0 ? false : true);
+            checkBox_filename_caption.Checked = (int)rk.GetValue("b_filename_caption", 0) != 0;
             
-            work = (int)rk.GetValue("b_filename_caption", 0);
-            checkBox_filename_caption.Checked = (work == 0 ? false : true);
-            
-            work = (int)rk.GetValue("b_selectencode", 0);
-            checkBox_selectencode.Checked = (work == 0 ? false : true);
+            checkBox_selectencode.Checked = (int)rk.GetValue("b_selectencode", 0) != 0;
                         
             text_font.Text = (string)rk.GetValue("s_font", "ＭＳ ゴシック");
             // ToString accepts whatever type is stored; the default is 10.
@@ -143,8 +134,7 @@ namespace nodokaGuiEdit{
             // The handler on check_bcolor is attached in InitializeComponent, so setting Checked
             // here can fire it and reset every colour button to the defaults. The stored colours
             // below must be applied after this line, or they would be overwritten.
-            work = (int)rk.GetValue("b_color", 1);
-            check_bcolor.Checked = (work == 0 ? false : true);
+            check_bcolor.Checked = (int)rk.GetValue("b_color", 1) != 0;
 
             // Colours are stored as signed ARGB ints. For example, -1 is 0xFFFFFFFF (opaque white)
             // and -16777216 is 0xFF000000 (opaque black).
@@ -166,9 +156,8 @@ namespace nodokaGuiEdit{
 
         /// <summary>
         /// Keeps alpha and replaces each channel c with (largest + smallest − c), so every result
-        /// stays within 0..255. Despite their names, min_element ends up holding the largest
-        /// channel and max_element the smallest; only their sum is used. Example: 0xFF3399FF gives
-        /// sum 0xFF+0x33=0x132, so the result is 0xFFFF9933.
+        /// stays within 0..255. Example: 0xFF3399FF gives sum 0xFF+0x33=0x132, so the result is
+        /// 0xFFFF9933.
         /// </summary>
         private static UInt32 calc_complementary_color(UInt32 current_color)
         {
@@ -182,22 +171,22 @@ namespace nodokaGuiEdit{
             UInt32[] current_rgb     = { r, g, b };   // 入力された r, g, b
             UInt32[] complementary_rgb = new UInt32[3]; // 補色を求めるたの作業バッファ
        
-            UInt32 max_element = 0x000000ff;
-            UInt32 min_element = 0;
+            UInt32 min_element = 0x000000ff;
+            UInt32 max_element = 0;
 
             UInt32 sum_of_min_max_element = 0;
        
             int i = 0;
 
             for (i = 0; i < 3; i++){
-                if (current_rgb[i] > min_element) {
-                    min_element = current_rgb[i];
-                }
-                if (current_rgb[i] < max_element){
+                if (current_rgb[i] > max_element) {
                     max_element = current_rgb[i];
                 }
+                if (current_rgb[i] < min_element){
+                    min_element = current_rgb[i];
+                }
             }
-            sum_of_min_max_element = (min_element + max_element);
+            sum_of_min_max_element = (max_element + min_element);
             for (i = 0; i < 3; i++){
                 complementary_rgb[i] = (sum_of_min_max_element - current_rgb[i]);
             }
@@ -358,23 +347,17 @@ namespace nodokaGuiEdit{
             RegistryKey rk =
                 Registry.CurrentUser.CreateSubKey("Software\\aldatec\\nodoka");
 
-            int work = (checkBox_position.Checked ? 1 : 0);
-            rk.SetValue("b_position", work);
+            rk.SetValue("b_position", checkBox_position.Checked ? 1 : 0);
 
-            work = (checkBox_windowsize.Checked ? 1 : 0);
-            rk.SetValue("b_windowsize", work);
+            rk.SetValue("b_windowsize", checkBox_windowsize.Checked ? 1 : 0);
 
-            work = (checkBox_column.Checked ? 1 : 0);
-            rk.SetValue("b_column", work);
+            rk.SetValue("b_column", checkBox_column.Checked ? 1 : 0);
 
-            work = (checkBox_fontsize.Checked ? 1 : 0);
-            rk.SetValue("b_fontsize", work);
+            rk.SetValue("b_fontsize", checkBox_fontsize.Checked ? 1 : 0);
 
-            work = (checkBox_bold.Checked ? 1 : 0);
-            rk.SetValue("b_bold", work);
+            rk.SetValue("b_bold", checkBox_bold.Checked ? 1 : 0);
 
-            work = (checkBox_filename_caption.Checked ? 1 : 0);
-            rk.SetValue("b_filename_caption", work);
+            rk.SetValue("b_filename_caption", checkBox_filename_caption.Checked ? 1 : 0);
 
             rk.SetValue("s_font", text_font.Text);
             // Convert.ToInt32 throws unless the text is a plain integer. The box is read-only and
@@ -383,8 +366,7 @@ namespace nodokaGuiEdit{
 
             rk.SetValue("s_fontstyle", text_fontstyle_reg.Text);        // フォントスタイル
 
-            work = (check_bcolor.Checked) ? (1) : (0);
-            rk.SetValue("b_color", work);   // デフォルト色が確定しているか
+            rk.SetValue("b_color", check_bcolor.Checked ? 1 : 0);   // デフォルト色が確定しているか
 
             rk.SetValue("i_color", button_color.ForeColor.ToArgb());                // 文字の色
             rk.SetValue("i_backcolor", button_color.BackColor.ToArgb());            // 背景色
@@ -392,8 +374,7 @@ namespace nodokaGuiEdit{
             rk.SetValue("i_selectcolor", button_selectcolor.ForeColor.ToArgb());    // 選択時文字の色
             rk.SetValue("i_selectbackcolor", button_selectcolor.BackColor.ToArgb());// 選択時背景色
 
-            work = (checkBox_selectencode.Checked) ? (1) : (0);
-            rk.SetValue("b_selectencode", work);
+            rk.SetValue("b_selectencode", checkBox_selectencode.Checked ? 1 : 0);
 
             rk.Close();
         }
