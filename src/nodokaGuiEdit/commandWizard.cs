@@ -647,7 +647,7 @@ namespace nodokaGuiEdit
 			this.Tab2AsterCheckBox.TabIndex = 4;
 			this.Tab2AsterCheckBox.Text = "他のモディファイヤを無視";
 			this.Tab2AsterCheckBox.UseVisualStyleBackColor = true;
-			this.Tab2AsterCheckBox.CheckedChanged += new System.EventHandler(this.Tab2AsterCheckBoxCheckd);
+			this.Tab2AsterCheckBox.CheckedChanged += new System.EventHandler(this.Tab2AsterCheckBoxChecked);
 			// 
 			// Tab2RightLabel
 			// 
@@ -1027,7 +1027,7 @@ namespace nodokaGuiEdit
 				// machine default, once applied, also becomes the user's setting.
 				if(readRegbUser104()==false && readRegbUser109()==false)			// 初期値も自分の設定も無し
 				{
-					Tab2RadioButton104.Checked = false;;
+					Tab2RadioButton104.Checked = false;
 				}
 				if(readRegbUser104() == true && readRegbUser109()==false)			// 初期値は無く、自分の設定が有れば、それを優先する
 				{
@@ -1565,11 +1565,9 @@ namespace nodokaGuiEdit
 					{
 						// The category and key indices both come from the same layout table, so
 						// they stay valid only while the lists are filled from that table.
-						string[] t = key_104[Tab2CenterListBox.SelectedIndex][Tab2RightListBox.SelectedIndex].Split(' ');
-						Global_Val.left_key = t[0];
+						Global_Val.left_key = key_104[Tab2CenterListBox.SelectedIndex][Tab2RightListBox.SelectedIndex].Split(' ')[0];
 					}else{
-						string[] t = key_109[Tab2CenterListBox.SelectedIndex][Tab2RightListBox.SelectedIndex].Split(' ');
-						Global_Val.left_key = t[0];
+						Global_Val.left_key = key_109[Tab2CenterListBox.SelectedIndex][Tab2RightListBox.SelectedIndex].Split(' ')[0];
 					}
 					SetLeftEditBox();
 					break;
@@ -1585,7 +1583,7 @@ namespace nodokaGuiEdit
 			}
 		}
 
-		private void Tab2AsterCheckBoxCheckd(object sender, System.EventArgs e)
+		private void Tab2AsterCheckBoxChecked(object sender, System.EventArgs e)
 		{
 			// The asterisk sits between the modifiers and the key. Unchecking removes it, so the
 			// line becomes "key S-A" instead of "key S-*A".
@@ -1628,26 +1626,26 @@ namespace nodokaGuiEdit
 		// 右側のモディファイヤ
 		private void Tab3LeftCheckedListBoxItemCheck(object sender, System.EventArgs e)
 		{
-			bool addeMode = true;
+			bool addMode = true;
 
 			switch(Global_Val.commandNumber)
 			{
 			//	 "keymap 設定",
 				case	0:
 						Global_Val.right_mod = string.Empty;
-						addeMode = false;
+						addMode = false;
 						if(Tab3LeftCheckedListBox.GetItemChecked(0) == true)
 						{
 							Global_Val.right_mod += ": Global";
 						}
-						SetRightEditBox( addeMode );
+						SetRightEditBox( addMode );
 						break;
 				//	 "key 設定",
 				case	1:
 						// In add mode the modifiers are only stored here. The text is not rebuilt
 						// until a key is picked, so the new modifiers apply to the next appended
 						// key.
-						addeMode = Tab3AddModeCheckBox.Checked;
+						addMode = Tab3AddModeCheckBox.Checked;
 						Global_Val.right_mod = string.Empty;
 						for( int i=0; i<Tab3LeftCheckedListBox.Items.Count; i++ )
 						{
@@ -1656,9 +1654,9 @@ namespace nodokaGuiEdit
 								Global_Val.right_mod += mods_text[i];
 							}
 						}
-						if(addeMode == false)
+						if(addMode == false)
 						{
-							SetRightEditBox( addeMode );
+							SetRightEditBox( addMode );
 						}
 						break;
 			 //	 "mod 設定",
@@ -1681,8 +1679,8 @@ namespace nodokaGuiEdit
 						// The prefix follows the selected row even if that row was just unchecked.
 						// Choosing "OneShot !!" and then key LShift gives "= !!LShift".
 						Global_Val.right_mod = modifier_cat[Tab3LeftCheckedListBox.SelectedIndex];
-						addeMode = false;
-						SetRightEditBox( addeMode );
+						addMode = false;
+						SetRightEditBox( addMode );
 						break;
 					}
 			}
@@ -1712,17 +1710,15 @@ namespace nodokaGuiEdit
 				// Mod shares the key-picking path with key. Its addMode value is ignored in
 				// SetRightEditBox, so mod always replaces the text.
 				case	2:
-					bool addeMode = Tab3AddModeCheckBox.Checked;
+					bool addMode = Tab3AddModeCheckBox.Checked;
 					if(Tab3CenterListBox.SelectedIndex < 0 || Tab3RightListBox.SelectedIndex < 0) break;
 					if(Tab2RadioButton104.Checked)
 					{
-						string[] t = key_104[Tab3CenterListBox.SelectedIndex][Tab3RightListBox.SelectedIndex].Split(' ');
-						Global_Val.right_key = t[0];
+						Global_Val.right_key = key_104[Tab3CenterListBox.SelectedIndex][Tab3RightListBox.SelectedIndex].Split(' ')[0];
 					}else{
-						string[] t = key_109[Tab3CenterListBox.SelectedIndex][Tab3RightListBox.SelectedIndex].Split(' ');
-						Global_Val.right_key = t[0];
+						Global_Val.right_key = key_109[Tab3CenterListBox.SelectedIndex][Tab3RightListBox.SelectedIndex].Split(' ')[0];
 					}
-					SetRightEditBox( addeMode );
+					SetRightEditBox( addMode );
 					break;
 				default:
 					break;
@@ -1827,14 +1823,13 @@ namespace nodokaGuiEdit
 			ofd.CheckPathExists = true;
 			if (ofd.ShowDialog() == DialogResult.OK)
 			{
-				// Only the file name is kept, not the directory, so the include line names the
-				// file alone.
-				string tmpString = Path.GetFileName(ofd.FileName);
 				// ClearSelected can raise Tab2CenterListBoxItemCheck, which overwrites left_mod
 				// with the empty list text. That is why the file name is assigned only after this
 				// call.
 				Tab2CenterListBox.ClearSelected();
-				Global_Val.left_mod = tmpString;
+				// Only the file name is kept, not the directory, so the include line names the
+				// file alone.
+				Global_Val.left_mod = Path.GetFileName(ofd.FileName);
 				SetLeftEditBox();
 			}
 			ofd.Dispose();
