@@ -214,9 +214,7 @@ namespace GuiEdit
         /// <returns></returns>
         public int get_include_104_109()
         {
-            int line_num = -1;
-
-            return line_num;
+            return -1;
         }
 
         /// <summary>
@@ -286,7 +284,6 @@ namespace GuiEdit
             int i;
             int cnt = listBox1.Items.Count;
 
-            int rline_num;
             bool bEnable;
             int delayA, delayB;
 
@@ -295,7 +292,6 @@ namespace GuiEdit
             ret.line_num = -1;
             ret.bEnable = false;
 
-            rline_num = -1;
             bEnable = false;
             delayA = 0;
             delayB = 0;
@@ -305,7 +301,7 @@ namespace GuiEdit
             for (i = cnt - 1; i >= 0; i--)
             {
                 // A malformed matching line (missing words or non-numeric delays) is not a match.
-                if (ParseLine_def_option_KeyboardDelay(listBox1.Items.GetItemAt(i).ToString(), out rline_num, out bEnable, out delayA, out delayB))
+                if (ParseLine_def_option_KeyboardDelay(listBox1.Items.GetItemAt(i).ToString(), out _, out bEnable, out delayA, out delayB))
                 {
                     ret.line_num = i;
                     ret.bEnable = bEnable;
