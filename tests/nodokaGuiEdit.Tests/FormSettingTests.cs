@@ -276,12 +276,7 @@ namespace nodokaGuiEdit.Tests
                 DataGridView list = Folders(setting);
                 list.ClearSelection();
                 list.Rows[4].Selected = true;
-                string shown = null;
-                Ui.Modal<Form>(() => Ui.Find<Button>(setting, "button_open").PerformClick(), dialog => {
-                    shown = dialog.Text;
-                    dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
-                });
-                Assert.Equal("のどかGuiEdit", shown);
+                Assert.Equal("のどかGuiEdit", CaptionShownBy(() => Ui.Find<Button>(setting, "button_open").PerformClick()));
             });
         }
 
